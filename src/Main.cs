@@ -33,6 +33,25 @@ namespace FreeVpn
         {
 
         }
+
+        void Form1_Load(object sender, EventArgs e)
+        {
+            if (File.Exists(dosya))
+            {
+                foreach (string satir in File.ReadAllLines(dosya, Encoding.GetEncoding(28599)))
+                {
+                    baglanti.Add(satir);
+                    ListView1.Items.Add(satir.Split('*')[0], 0);
+                }
+            }
+
+            // The ready VPN services ship beside the program, one a line: name*server*user*password.
+            foreach (string satir in File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "vpnservices.txt"), Encoding.GetEncoding(28599)))
+            {
+                baglanti2.Add(satir);
+                ListView2.Items.Add(satir.Split('*')[0], 0);
+            }
+        }
         void Dialer_StateChanged(object sender, DotRas.StateChangedEventArgs e)
         {
             StatusTextBox.AppendText(e.State.ToString() + "\r\n");
@@ -72,7 +91,7 @@ namespace FreeVpn
             }
         }
 
-        void Button3_Click(object sender, EventArgs e)
+        void Button7_Click(object sender, EventArgs e)
         {
             if (Dialer.IsBusy)
             {

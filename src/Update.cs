@@ -1,0 +1,29 @@
+using System;
+using System.Windows.Forms;
+
+namespace FreeVpn
+{
+    /// <summary>
+    /// Holds the program's message loop (Program runs it) while Main is the window the user sees.
+    /// It shows no window of its own, and closes, ending the program, when Main is closed.
+    /// </summary>
+    public class Update : System.Windows.Forms.Form
+    {
+        public Update()
+        {
+            ShowInTaskbar = false;
+            Text = "Update";
+            My.MyProject.Forms.Main.FormClosed += Main_FormClosed;
+        }
+
+        protected override void SetVisibleCore(bool value)
+        {
+            base.SetVisibleCore(false);
+        }
+
+        private void Main_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            Close();
+        }
+    }
+}
