@@ -13,27 +13,6 @@ namespace FreeVpn
             InitializeComponent();
         }
 
-        [System.Diagnostics.DebuggerNonUserCode()]
-        protected override void Dispose(bool disposing)
-        {
-            try
-            {
-                if (disposing && components != null)
-                {
-                    components.Dispose();
-                }
-            }
-            finally
-            {
-                base.Dispose(disposing);
-            }
-        }
-
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components;
-
         [AccessedThroughProperty("TextBox1")]
         private System.Windows.Forms.TextBox _TextBox1;
         [AccessedThroughProperty("Button1")]
