@@ -87,13 +87,14 @@ namespace DotRas
 
         internal static Collection<RasEntry> Find(string path)
         {
+            path = path ?? "";
             lock (books)
             {
                 Collection<RasEntry> entries;
-                if (!books.TryGetValue(path ?? "", out entries))
+                if (!books.TryGetValue(path, out entries))
                 {
                     entries = new Collection<RasEntry>();
-                    books[path ?? ""] = entries;
+                    books[path] = entries;
                 }
                 return entries;
             }
