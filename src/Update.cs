@@ -13,6 +13,8 @@ namespace FreeVpn
         {
             ShowInTaskbar = false;
             Text = "Update";
+            // Close only disposes a form whose window was never made, and the message loop ends only when it is destroyed.
+            CreateHandle();
             My.MyProject.Forms.Main.FormClosed += Main_FormClosed;
         }
 

@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -28,7 +30,19 @@ namespace FreeVpn.Tests
             {
                 main.Close();
             }
-            Assert.True(update.IsDisposed);
+
+            // As Program.Main starts it: Main shown and the loop run on Update; closing Main at once ends the loop.
+            var program = new Thread(() =>
+            {
+                Main shown = My.MyProject.Forms.Main;
+                shown.Shown += (s, e) => shown.BeginInvoke((Action)shown.Close);
+                shown.Show();
+                Application.Run(My.MyProject.Forms.Update);
+            });
+            program.SetApartmentState(ApartmentState.STA);
+            program.IsBackground = true;
+            program.Start();
+            Assert.True(program.Join(TimeSpan.FromMinutes(1)), "the message loop still runs after Main was closed");
         }
 
         [Fact]
