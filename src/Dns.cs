@@ -584,25 +584,33 @@ namespace FreeVpn
             {
                 // Prepare to walk through _all_ the network cards on the computer
                 string basekey = "SYSTEM\\CurrentControlSet\\services\\Tcpip\\Parameters\\Interfaces\\";
-                // Each interface subkey is opened writable. Opening it writable needs rights to
-                // change HKLM, and without them the call throws into the catch below.
-                foreach (string kname in Microsoft.Win32.Registry.LocalMachine.OpenSubKey(basekey, true).GetSubKeyNames())
+                // Each interface subkey is opened writable, once, and closed when it is done with.
+                // Opening it writable needs rights to change HKLM, and without them the call
+                // throws into the catch below.
+                using (Microsoft.Win32.RegistryKey interfaces = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(basekey, true))
                 {
-                    foreach (string val in Microsoft.Win32.Registry.LocalMachine.OpenSubKey(basekey + kname + "\\", true).GetValueNames())
+                    foreach (string kname in interfaces.GetSubKeyNames())
                     {
-                        // The comparison is exact and case-sensitive. Only interfaces that already
-                        // have a NameServer value are written, and none is created where it is
-                        // missing.
-                        if (Operators.CompareString(val, "NameServer", false) == 0)
-                            Microsoft.Win32.Registry.LocalMachine.OpenSubKey(basekey + kname + "\\", true).SetValue(val, TextBox1.Text + "," + TextBox2.Text);
+                        using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(basekey + kname + "\\", true))
+                        {
+                            foreach (string val in key.GetValueNames())
+                            {
+                                // The comparison is exact and case-sensitive. Only interfaces that
+                                // already have a NameServer value are written, and none is created
+                                // where it is missing.
+                                if (Operators.CompareString(val, "NameServer", false) == 0)
+                                    key.SetValue(val, TextBox1.Text + "," + TextBox2.Text);
+                            }
+                        }
                     }
                 }
             }
             catch (Exception ex)
             {
-                // A failure here only shows a message. The refresh, the notification and the
-                // success message below still run.
+                // A failure here shows its message and ends the click, so the refresh, the
+                // notification and the success message below do not run.
                 Interaction.MsgBox(ex.Message, MsgBoxStyle.OkOnly);
+                return;
             }
             // The list is rebuilt from the adapters straight after the registry write. It can
             // still show the old servers, because the flush and renew in yenile are only started
@@ -646,18 +654,25 @@ namespace FreeVpn
             {
                 // Prepare to walk through _all_ the network cards on the computer
                 string basekey = "SYSTEM\\CurrentControlSet\\services\\Tcpip\\Parameters\\Interfaces\\";
-                foreach (string kname in Microsoft.Win32.Registry.LocalMachine.OpenSubKey(basekey, true).GetSubKeyNames())
+                using (Microsoft.Win32.RegistryKey interfaces = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(basekey, true))
                 {
-                    foreach (string val in Microsoft.Win32.Registry.LocalMachine.OpenSubKey(basekey + kname + "\\", true).GetValueNames())
+                    foreach (string kname in interfaces.GetSubKeyNames())
                     {
-                        if (Operators.CompareString(val, "NameServer", false) == 0)
-                            Microsoft.Win32.Registry.LocalMachine.OpenSubKey(basekey + kname + "\\", true).SetValue(val, ",");
+                        using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(basekey + kname + "\\", true))
+                        {
+                            foreach (string val in key.GetValueNames())
+                            {
+                                if (Operators.CompareString(val, "NameServer", false) == 0)
+                                    key.SetValue(val, ",");
+                            }
+                        }
                     }
                 }
             }
             catch (Exception ex)
             {
                 Interaction.MsgBox(ex.Message, MsgBoxStyle.OkOnly);
+                return;
             }
             ListView2.Items.Clear();
             try
@@ -701,8 +716,8 @@ namespace FreeVpn
 
         /// <summary>
         /// Starts three ipconfig commands through cmd.exe with hidden windows: flush the resolver
-        /// cache, release, then renew. Process.Start does not wait for a command to exit, so later
-        /// steps are not held back until earlier ones finish.
+        /// cache, release, then renew. Process.Start does not wait for a command to exit; the
+        /// renew is started only once the release has exited.
         /// </summary>
         public void yenile()
         {
@@ -720,11 +735,14 @@ namespace FreeVpn
             ps.Arguments = "/C ipconfig /release";
             p.StartInfo = ps;
             p.Start();
+            p.WaitForExit();
             ps.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
             ps.FileName = "cmd.exe";
             ps.Arguments = "/C ipconfig /renew";
             p.StartInfo = ps;
             p.Start();
+            // Releases the handle of the last command; the command itself runs on.
+            p.Dispose();
         }
 
         private void AnaSayfaToolStripMenuItem_Click(object sender, EventArgs e)

@@ -8,6 +8,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.Linq;
+using System.Security.Cryptography;
 
 namespace FreeVpn
 {
@@ -41,7 +42,7 @@ namespace FreeVpn
                 foreach (string satir in File.ReadAllLines(dosya, Encoding.GetEncoding(28599)))
                 {
                     baglanti.Add(satir);
-                    ListView1.Items.Add(satir.Split('*')[0], 0);
+                    ListView1.Items.Add(Alanlar(satir)[0], 0);
                 }
             }
 
@@ -52,6 +53,40 @@ namespace FreeVpn
                 ListView2.Items.Add(satir.Split('*')[0], 0);
             }
         }
+        /// <summary>
+        /// A line of vpn.txt is name*server*user*password. The fields are taken from the end, so a
+        /// name may hold asterisks; the user name and password are kept protected (Sakla).
+        /// </summary>
+        static string[] Alanlar(string satir)
+        {
+            string[] bol = satir.Split('*');
+            int ad = bol.Length - 3;
+            return new[] { string.Join("*", bol, 0, ad), bol[ad], Ac(bol[ad + 1]), Ac(bol[ad + 2]) };
+        }
+
+        /// <summary>Encrypts the text for the current Windows user (DPAPI), as Base64, which holds no asterisk.</summary>
+        static string Sakla(string metin)
+        {
+            return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(metin), null, DataProtectionScope.CurrentUser));
+        }
+
+        /// <summary>Decrypts what Sakla wrote; a field saved in plain text before is given as it is.</summary>
+        static string Ac(string saklanan)
+        {
+            try
+            {
+                return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(saklanan), null, DataProtectionScope.CurrentUser));
+            }
+            catch (FormatException)
+            {
+                return saklanan;
+            }
+            catch (CryptographicException)
+            {
+                return saklanan;
+            }
+        }
+
         void Dialer_StateChanged(object sender, DotRas.StateChangedEventArgs e)
         {
             StatusTextBox.AppendText(e.State.ToString() + "\r\n");
@@ -153,7 +188,7 @@ namespace FreeVpn
             else
             {
                 ListView1.Items.Add(TextBox1.Text, 0);
-                baglanti.Add(TextBox1.Text + "*" + TextBox2.Text + "*" + TextBox3.Text + "*" + TextBox4.Text);
+                baglanti.Add(TextBox1.Text + "*" + TextBox2.Text + "*" + Sakla(TextBox3.Text) + "*" + Sakla(TextBox4.Text));
                 FileStream fs = new FileStream(dosya, FileMode.Create);
                 StreamWriter w = new StreamWriter(fs, Encoding.GetEncoding(28599));
                 foreach (object eleman in baglanti)
@@ -171,7 +206,7 @@ namespace FreeVpn
             {
                 SilToolStripMenuItem.Enabled = true;
                 Button5.Enabled = true;
-                string[] bol = Conversions.ToString(baglanti[ListView1.SelectedIndices[0] + 1]).Split('*');
+                string[] bol = Alanlar(Conversions.ToString(baglanti[ListView1.SelectedIndices[0] + 1]));
                 TextBox1.Text = bol[0].ToString();
                 TextBox2.Text = bol[1].ToString();
                 TextBox3.Text = bol[2].ToString();
@@ -199,13 +234,14 @@ namespace FreeVpn
                 {
                     if (i == secct)
                     {
-                        baglanti.Add(TextBox1.Text + "*" + TextBox2.Text + "*" + TextBox3.Text + "*" + TextBox4.Text);
+                        baglanti.Add(TextBox1.Text + "*" + TextBox2.Text + "*" + Sakla(TextBox3.Text) + "*" + Sakla(TextBox4.Text));
                     }
                     else
                     {
                         baglanti.Add(coll[i]);
                     }
                 }
+                ListView1.Items[secct - 1].Text = TextBox1.Text;
                 FileStream fs = new FileStream(dosya, FileMode.Create);
                 StreamWriter w = new StreamWriter(fs, Encoding.GetEncoding(28599));
                 foreach (object eleman in baglanti)
@@ -255,7 +291,7 @@ namespace FreeVpn
                 // Remove existing entries from the phonebook.
                 AdresDefteri.Entries.Clear();
                 // Create a VPN entry for the selected service and add it to the phonebook.
-                string[] net = Conversions.ToString(baglanti[ListView1.SelectedIndices[0] + 1]).Split('*');
+                string[] net = Alanlar(Conversions.ToString(baglanti[ListView1.SelectedIndices[0] + 1]));
                 DotRas.RasEntry entry = DotRas.RasEntry.CreateVpnEntry(net[0], net[1], DotRas.RasVpnStrategy.Default, DotRas.RasDevice.GetDeviceByName("(PPTP)", DotRas.RasDeviceType.Vpn));
                 AdresDefteri.Entries.Add(entry);
                 StatusTextBox.Clear();

@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -59,6 +61,31 @@ namespace FreeVpn.Tests
             Assert.Equal(new[] { "Dns adresleri değiştirildi." }, Ui.ClosingMessageBoxes(dns.Button1.PerformClick));
             Assert.Equal("8.8.8.8,8.8.4.4", Registry.LocalMachine.OpenSubKey(withNameServer).GetValue("NameServer"));
             Assert.DoesNotContain("NameServer", Registry.LocalMachine.OpenSubKey(without).GetValueNames());
+        }
+
+        [Fact]
+        public void ChangeDnsStartsTheRenewOnlyAfterTheReleaseHasEnded()
+        {
+            // A cmd.exe first on PATH that logs when each ipconfig command starts and ends; the release takes a while.
+            string folder = Path.Combine(Path.GetTempPath(), "freevpn-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string log = Path.Combine(folder, "log");
+            File.WriteAllText(Path.Combine(folder, "cmd.exe"),
+                "#!/bin/sh\necho \"start $3\" >> '" + log + "'\n[ \"$3\" = /release ] && sleep 2\necho \"end $3\" >> '" + log + "'\n");
+            Process.Start("chmod", "+x " + Path.Combine(folder, "cmd.exe")).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", folder + Path.PathSeparator + path);
+            try
+            {
+                Select(0);
+                Ui.ClosingMessageBoxes(dns.Button1.PerformClick);
+                Ui.PumpUntil(() => File.Exists(log) && File.ReadAllLines(log).Contains("end /renew"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+            Assert.Equal(new[] { "end /release", "start /renew" }, File.ReadAllLines(log).Where(l => l == "end /release" || l == "start /renew"));
         }
 
         [Fact]

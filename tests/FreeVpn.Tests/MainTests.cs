@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
@@ -47,6 +48,23 @@ namespace FreeVpn.Tests
             return main.ListView1.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
         }
 
+        /// <summary>vpn.txt's lines, their user name and password decrypted for this user (DPAPI).</summary>
+        string[] Saved()
+        {
+            return File.ReadAllLines(vpn, turkce).Select(satir => satir.Split('*'))
+                .Select(f => string.Join("*", f[0], f[1], Decrypted(f[2]), Decrypted(f[3]))).ToArray();
+        }
+
+        static string Decrypted(string field)
+        {
+            return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(field), null, DataProtectionScope.CurrentUser));
+        }
+
+        string[] Boxes()
+        {
+            return new[] { main.TextBox1.Text, main.TextBox2.Text, main.TextBox3.Text, main.TextBox4.Text };
+        }
+
         string Status()
         {
             return main.Controls["StatusTextBox"].Text;
@@ -59,13 +77,23 @@ namespace FreeVpn.Tests
             Add("İş", "10.0.0.1", "u", "p");
             Assert.Equal(new[] { "Ev Ağı", "İş" }, Names());
             Assert.Equal(0, main.ListView1.Items[0].ImageIndex);
-            Assert.Equal(new[] { "Ev Ağı*vpn.örnek*kullanıcı*şifre", "İş*10.0.0.1*u*p" }, File.ReadAllLines(vpn, turkce));
+            Assert.Equal(new[] { "Ev Ağı*vpn.örnek*kullanıcı*şifre", "İş*10.0.0.1*u*p" }, Saved());
 
             main.Close();
             main = Open();
             Assert.Equal(new[] { "Ev Ağı", "İş" }, Names());
             main.ListView1.Items[1].Selected = true;
-            Assert.Equal("10.0.0.1", main.TextBox2.Text);
+            Assert.Equal(new[] { "İş", "10.0.0.1", "u", "p" }, Boxes());
+        }
+
+        [Fact]
+        public void ConnectionSavedInPlainTextBeforeIsStillRead()
+        {
+            main.Close();
+            File.WriteAllLines(vpn, new[] { "Eski*10.0.0.2*u*p" }, turkce);
+            main = Open();
+            main.ListView1.Items[0].Selected = true;
+            Assert.Equal(new[] { "Eski", "10.0.0.2", "u", "p" }, Boxes());
         }
 
         [Fact]
@@ -76,7 +104,7 @@ namespace FreeVpn.Tests
             main.TextBox4.Text = "";
             Assert.Equal(new[] { "Please fill all fields!" }, Ui.ClosingMessageBoxes(main.Button4.PerformClick));
             Assert.Equal(new[] { "Ev" }, Names());
-            Assert.Equal(new[] { "Ev*vpn.example*u*p" }, File.ReadAllLines(vpn, turkce));
+            Assert.Equal(new[] { "Ev*vpn.example*u*p" }, Saved());
         }
 
         [Fact]
@@ -86,7 +114,7 @@ namespace FreeVpn.Tests
             Add("İki", "s2", "u2", "p2");
             Assert.False(main.Button5.Enabled);
             main.ListView1.Items[0].Selected = true;
-            Assert.Equal(new[] { "Bir", "s1", "u1", "p1" }, new[] { main.TextBox1.Text, main.TextBox2.Text, main.TextBox3.Text, main.TextBox4.Text });
+            Assert.Equal(new[] { "Bir", "s1", "u1", "p1" }, Boxes());
             Assert.True(main.Button5.Enabled);
             Assert.True(main.SilToolStripMenuItem.Enabled);
         }
@@ -99,7 +127,7 @@ namespace FreeVpn.Tests
             main.ListView1.Items[1].Selected = true;
             main.TextBox2.Text = "s2.yeni";
             Assert.Empty(Ui.ClosingMessageBoxes(main.Button5.PerformClick));
-            Assert.Equal(new[] { "Bir*s1*u1*p1", "İki*s2.yeni*u2*p2" }, File.ReadAllLines(vpn, turkce));
+            Assert.Equal(new[] { "Bir*s1*u1*p1", "İki*s2.yeni*u2*p2" }, Saved());
         }
 
         [Fact]
@@ -110,7 +138,7 @@ namespace FreeVpn.Tests
             main.ListView1.Items[0].Selected = true;
             main.SilToolStripMenuItem.PerformClick();
             Assert.Equal(new[] { "İki" }, Names());
-            Assert.Equal(new[] { "İki*s2*u2*p2" }, File.ReadAllLines(vpn, turkce));
+            Assert.Equal(new[] { "İki*s2*u2*p2" }, Saved());
 
             main.ListView1.Items[0].Selected = true;
             main.SilToolStripMenuItem.PerformClick();
@@ -131,6 +159,7 @@ namespace FreeVpn.Tests
                 Ui.PumpUntil(() => !main.Dialer.IsBusy);
                 Assert.False(main.WebBrowser1.Visible);
                 Assert.Contains("Connected\r\nConnection successful!", Status());
+                Assert.Equal("p", main.Dialer.Credentials.Password);
 
                 using (TcpClient server = listener.AcceptTcpClient())
                 {
