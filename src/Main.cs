@@ -55,13 +55,14 @@ namespace FreeVpn
         }
         /// <summary>
         /// A line of vpn.txt is name*server*user*password. The fields are taken from the end, so a
-        /// name may hold asterisks; the user name and password are kept protected (Sakla).
+        /// name may hold asterisks; the user name and password come back as stored, for Ac to
+        /// decrypt where they are used.
         /// </summary>
         static string[] Alanlar(string satir)
         {
             string[] bol = satir.Split('*');
             int ad = bol.Length - 3;
-            return new[] { string.Join("*", bol, 0, ad), bol[ad], Ac(bol[ad + 1]), Ac(bol[ad + 2]) };
+            return new[] { string.Join("*", bol, 0, ad), bol[ad], bol[ad + 1], bol[ad + 2] };
         }
 
         /// <summary>Encrypts the text for the current Windows user (DPAPI), as Base64, which holds no asterisk.</summary>
@@ -209,8 +210,8 @@ namespace FreeVpn
                 string[] bol = Alanlar(Conversions.ToString(baglanti[ListView1.SelectedIndices[0] + 1]));
                 TextBox1.Text = bol[0].ToString();
                 TextBox2.Text = bol[1].ToString();
-                TextBox3.Text = bol[2].ToString();
-                TextBox4.Text = bol[3].ToString();
+                TextBox3.Text = Ac(bol[2]);
+                TextBox4.Text = Ac(bol[3]);
             }
         }
 
@@ -301,7 +302,7 @@ namespace FreeVpn
                 try
                 {
                     // Setup credentials to be passed in
-                    Dialer.Credentials = new System.Net.NetworkCredential(net[2], net[3]);
+                    Dialer.Credentials = new System.Net.NetworkCredential(Ac(net[2]), Ac(net[3]));
 
                     // Asynchronously initiate the dial process with no callback
                     connectionHandle = Dialer.DialAsync();
