@@ -15,11 +15,11 @@ namespace FreeVpn
         private static List<WeakReference> __ENCList = new List<WeakReference>();
         /// <summary>
         /// Load is wired before InitializeComponent, and dns is created before the form can load.
-        /// Form1_Load relies on dns existing.
+        /// Dns_Load relies on dns existing.
         /// </summary>
         public Dns()
         {
-            Load += Form1_Load;
+            Load += Dns_Load;
             __ENCAddToList(this);
             dns = new Collection();
             InitializeComponent();
@@ -106,8 +106,8 @@ namespace FreeVpn
         private System.Windows.Forms.MenuStrip _MenuStrip1;
         [AccessedThroughProperty("ProgramToolStripMenuItem")]
         private System.Windows.Forms.ToolStripMenuItem _ProgramToolStripMenuItem;
-        [AccessedThroughProperty("IkışToolStripMenuItem")]
-        private System.Windows.Forms.ToolStripMenuItem _IkışToolStripMenuItem;
+        [AccessedThroughProperty("ÇıkışToolStripMenuItem")]
+        private System.Windows.Forms.ToolStripMenuItem _ÇıkışToolStripMenuItem;
         [AccessedThroughProperty("AnaSayfaToolStripMenuItem")]
         private System.Windows.Forms.ToolStripMenuItem _AnaSayfaToolStripMenuItem;
 
@@ -138,7 +138,7 @@ namespace FreeVpn
             this.WebBrowser1 = new System.Windows.Forms.WebBrowser();
             this.MenuStrip1 = new System.Windows.Forms.MenuStrip();
             this.ProgramToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.IkışToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ÇıkışToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.AnaSayfaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuStrip1.SuspendLayout();
             this.SuspendLayout();
@@ -238,16 +238,16 @@ namespace FreeVpn
             //
             //ProgramToolStripMenuItem
             //
-            this.ProgramToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.AnaSayfaToolStripMenuItem, this.IkışToolStripMenuItem });
+            this.ProgramToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.AnaSayfaToolStripMenuItem, this.ÇıkışToolStripMenuItem });
             this.ProgramToolStripMenuItem.Name = "ProgramToolStripMenuItem";
             this.ProgramToolStripMenuItem.Size = new System.Drawing.Size(65, 20);
             this.ProgramToolStripMenuItem.Text = "Program";
             //
-            //IkışToolStripMenuItem
+            //ÇıkışToolStripMenuItem
             //
-            this.IkışToolStripMenuItem.Name = "IkışToolStripMenuItem";
-            this.IkışToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
-            this.IkışToolStripMenuItem.Text = "Exit";
+            this.ÇıkışToolStripMenuItem.Name = "ÇıkışToolStripMenuItem";
+            this.ÇıkışToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
+            this.ÇıkışToolStripMenuItem.Text = "Exit";
             //
             //AnaSayfaToolStripMenuItem
             //
@@ -466,24 +466,24 @@ namespace FreeVpn
             set { this._ProgramToolStripMenuItem = value; }
         }
 
-        internal virtual System.Windows.Forms.ToolStripMenuItem IkışToolStripMenuItem
+        internal virtual System.Windows.Forms.ToolStripMenuItem ÇıkışToolStripMenuItem
         {
             [System.Diagnostics.DebuggerNonUserCode()]
-            get { return this._IkışToolStripMenuItem; }
+            get { return this._ÇıkışToolStripMenuItem; }
 
             [System.Diagnostics.DebuggerNonUserCode()]
             [System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                System.EventHandler handler = new System.EventHandler(this.IkışToolStripMenuItem_Click);
-                if (this._IkışToolStripMenuItem != null)
+                System.EventHandler handler = new System.EventHandler(this.ÇıkışToolStripMenuItem_Click);
+                if (this._ÇıkışToolStripMenuItem != null)
                 {
-                    this._IkışToolStripMenuItem.Click -= handler;
+                    this._ÇıkışToolStripMenuItem.Click -= handler;
                 }
-                this._IkışToolStripMenuItem = value;
-                if (this._IkışToolStripMenuItem != null)
+                this._ÇıkışToolStripMenuItem = value;
+                if (this._ÇıkışToolStripMenuItem != null)
                 {
-                    this._IkışToolStripMenuItem.Click += handler;
+                    this._ÇıkışToolStripMenuItem.Click += handler;
                 }
             }
         }
@@ -523,7 +523,7 @@ namespace FreeVpn
             }
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void Dns_Load(object sender, EventArgs e)
         {
             // dns must be filled before any row can be selected. The 26 addresses in ListBox1 pair
             // up with the 13 names added below, in the same order. Adding, removing or reordering
@@ -752,7 +752,7 @@ namespace FreeVpn
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.NoOptimization)]
-        private void IkışToolStripMenuItem_Click(object sender, EventArgs e)
+        private void ÇıkışToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Ends the whole application, not just this form.
             ProjectData.EndApp();

@@ -54,13 +54,13 @@ namespace FreeVpn
         private ContextMenuStrip _ContextMenuStrip1;
         private ToolStripMenuItem _SilToolStripMenuItem;
         private Button _Button7;
-        private ImageList _ımageList1;
+        private ImageList _ImageList1;
         private Button _Button2;
         private ListView _ListView2;
         private ColumnHeader _ColumnHeader2;
         private Label _Label1;
         private MenuStrip _MenuStrip1;
-        private ToolStripMenuItem _ProgramÇıkışToolStripMenuItem;
+        private ToolStripMenuItem _ProgramToolStripMenuItem;
         private ToolStripMenuItem _ÇıkışToolStripMenuItem;
         private RichTextBox _RichTextBox1;
         private ToolStripMenuItem _DnsDeğiştirToolStripMenuItem;
@@ -91,7 +91,7 @@ namespace FreeVpn
             this.ColumnHeader1 = new System.Windows.Forms.ColumnHeader();
             this.ContextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.SilToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.ımageList1 = new System.Windows.Forms.ImageList(this.components);
+            this.ImageList1 = new System.Windows.Forms.ImageList(this.components);
             this.Button4 = new System.Windows.Forms.Button();
             this.Button5 = new System.Windows.Forms.Button();
             this.Button6 = new System.Windows.Forms.Button();
@@ -101,7 +101,7 @@ namespace FreeVpn
             this.ColumnHeader2 = new System.Windows.Forms.ColumnHeader();
             this.Label1 = new System.Windows.Forms.Label();
             this.MenuStrip1 = new System.Windows.Forms.MenuStrip();
-            this.ProgramÇıkışToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ProgramToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.DnsDeğiştirToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ProxyChangerToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.AnaSayfaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -190,7 +190,7 @@ namespace FreeVpn
             this.ListView1.Location = new System.Drawing.Point(406, 72);
             this.ListView1.Name = "ListView1";
             this.ListView1.Size = new System.Drawing.Size(241, 226);
-            this.ListView1.SmallImageList = this.ımageList1;
+            this.ListView1.SmallImageList = this.ImageList1;
             this.ListView1.TabIndex = 17;
             this.ListView1.UseCompatibleStateImageBehavior = false;
             this.ListView1.View = System.Windows.Forms.View.Details;
@@ -213,11 +213,11 @@ namespace FreeVpn
             this.SilToolStripMenuItem.Size = new System.Drawing.Size(86, 22);
             this.SilToolStripMenuItem.Text = "Sil";
             // 
-            // ımageList1
+            // ImageList1
             // 
-            this.ımageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ımageList1.ImageStream")));
-            this.ımageList1.TransparentColor = System.Drawing.Color.Transparent;
-            this.ımageList1.Images.SetKeyName(0, "network.png");
+            this.ImageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ImageList1.ImageStream")));
+            this.ImageList1.TransparentColor = System.Drawing.Color.Transparent;
+            this.ImageList1.Images.SetKeyName(0, "network.png");
             // 
             // Button4
             // 
@@ -271,7 +271,7 @@ namespace FreeVpn
             this.ListView2.Location = new System.Drawing.Point(56, 72);
             this.ListView2.Name = "ListView2";
             this.ListView2.Size = new System.Drawing.Size(241, 226);
-            this.ListView2.SmallImageList = this.ımageList1;
+            this.ListView2.SmallImageList = this.ImageList1;
             this.ListView2.TabIndex = 22;
             this.ListView2.UseCompatibleStateImageBehavior = false;
             this.ListView2.View = System.Windows.Forms.View.Details;
@@ -292,19 +292,19 @@ namespace FreeVpn
             // 
             // MenuStrip1
             // 
-            this.MenuStrip1.Items.AddRange(new ToolStripItem[] { this.ProgramÇıkışToolStripMenuItem });
+            this.MenuStrip1.Items.AddRange(new ToolStripItem[] { this.ProgramToolStripMenuItem });
             this.MenuStrip1.Location = new System.Drawing.Point(0, 0);
             this.MenuStrip1.Name = "MenuStrip1";
             this.MenuStrip1.Size = new System.Drawing.Size(1040, 24);
             this.MenuStrip1.TabIndex = 26;
             this.MenuStrip1.Text = "MenuStrip1";
             // 
-            // ProgramÇıkışToolStripMenuItem
+            // ProgramToolStripMenuItem
             // 
-            this.ProgramÇıkışToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.DnsDeğiştirToolStripMenuItem, this.ProxyChangerToolStripMenuItem, this.AnaSayfaToolStripMenuItem, this.ÇıkışToolStripMenuItem });
-            this.ProgramÇıkışToolStripMenuItem.Name = "ProgramÇıkışToolStripMenuItem";
-            this.ProgramÇıkışToolStripMenuItem.Size = new System.Drawing.Size(65, 20);
-            this.ProgramÇıkışToolStripMenuItem.Text = "Program";
+            this.ProgramToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.DnsDeğiştirToolStripMenuItem, this.ProxyChangerToolStripMenuItem, this.AnaSayfaToolStripMenuItem, this.ÇıkışToolStripMenuItem });
+            this.ProgramToolStripMenuItem.Name = "ProgramToolStripMenuItem";
+            this.ProgramToolStripMenuItem.Size = new System.Drawing.Size(65, 20);
+            this.ProgramToolStripMenuItem.Text = "Program";
             // 
             // DnsDeğiştirToolStripMenuItem
             // 
@@ -413,19 +413,19 @@ namespace FreeVpn
             [DebuggerNonUserCode()]
             set
             {
-                EventHandler<DotRas.DialCompletedEventArgs> obj1 = Dialer_DialCompleted;
-                EventHandler<DotRas.StateChangedEventArgs> obj2 = Dialer_StateChanged;
-                if ((_Dialer != null))
+                EventHandler<DotRas.DialCompletedEventArgs> dialCompleted = Dialer_DialCompleted;
+                EventHandler<DotRas.StateChangedEventArgs> stateChanged = Dialer_StateChanged;
+                if (_Dialer != null)
                 {
-                    _Dialer.DialCompleted -= obj1;
-                    _Dialer.StateChanged -= obj2;
+                    _Dialer.DialCompleted -= dialCompleted;
+                    _Dialer.StateChanged -= stateChanged;
                 }
 
                 _Dialer = value;
-                if ((_Dialer != null))
+                if (_Dialer != null)
                 {
-                    _Dialer.DialCompleted += obj1;
-                    _Dialer.StateChanged += obj2;
+                    _Dialer.DialCompleted += dialCompleted;
+                    _Dialer.StateChanged += stateChanged;
                 }
             }
         }
@@ -586,16 +586,16 @@ namespace FreeVpn
             [DebuggerNonUserCode()]
             set
             {
-                EventHandler obj1 = this.ListView1_SelectedIndexChanged;
+                EventHandler handler = this.ListView1_SelectedIndexChanged;
                 if (_ListView1 != null)
                 {
-                    _ListView1.SelectedIndexChanged -= obj1;
+                    _ListView1.SelectedIndexChanged -= handler;
                 }
 
                 _ListView1 = value;
                 if (_ListView1 != null)
                 {
-                    _ListView1.SelectedIndexChanged += obj1;
+                    _ListView1.SelectedIndexChanged += handler;
                 }
             }
         }
@@ -628,16 +628,16 @@ namespace FreeVpn
             [DebuggerNonUserCode()]
             set
             {
-                EventHandler obj1 = this.Button4_Click;
+                EventHandler handler = this.Button4_Click;
                 if (_Button4 != null)
                 {
-                    _Button4.Click -= obj1;
+                    _Button4.Click -= handler;
                 }
 
                 _Button4 = value;
                 if (_Button4 != null)
                 {
-                    _Button4.Click += obj1;
+                    _Button4.Click += handler;
                 }
             }
         }
@@ -654,16 +654,16 @@ namespace FreeVpn
             [DebuggerNonUserCode()]
             set
             {
-                EventHandler obj1 = this.Button5_Click;
+                EventHandler handler = this.Button5_Click;
                 if (_Button5 != null)
                 {
-                    _Button5.Click -= obj1;
+                    _Button5.Click -= handler;
                 }
 
                 _Button5 = value;
                 if (_Button5 != null)
                 {
-                    _Button5.Click += obj1;
+                    _Button5.Click += handler;
                 }
             }
         }
@@ -680,16 +680,16 @@ namespace FreeVpn
             [DebuggerNonUserCode()]
             set
             {
-                EventHandler obj1 = this.Button6_Click;
+                EventHandler handler = this.Button6_Click;
                 if (_Button6 != null)
                 {
-                    _Button6.Click -= obj1;
+                    _Button6.Click -= handler;
                 }
 
                 _Button6 = value;
                 if (_Button6 != null)
                 {
-                    _Button6.Click += obj1;
+                    _Button6.Click += handler;
                 }
             }
         }
@@ -706,16 +706,16 @@ namespace FreeVpn
             [DebuggerNonUserCode()]
             set
             {
-                CancelEventHandler obj1 = this.ContextMenuStrip1_Opening;
+                CancelEventHandler handler = this.ContextMenuStrip1_Opening;
                 if (_ContextMenuStrip1 != null)
                 {
-                    _ContextMenuStrip1.Opening -= obj1;
+                    _ContextMenuStrip1.Opening -= handler;
                 }
 
                 _ContextMenuStrip1 = value;
                 if (_ContextMenuStrip1 != null)
                 {
-                    _ContextMenuStrip1.Opening += obj1;
+                    _ContextMenuStrip1.Opening += handler;
                 }
             }
         }
@@ -732,16 +732,16 @@ namespace FreeVpn
             [DebuggerNonUserCode()]
             set
             {
-                EventHandler obj1 = this.SilToolStripMenuItem_Click;
+                EventHandler handler = this.SilToolStripMenuItem_Click;
                 if (_SilToolStripMenuItem != null)
                 {
-                    _SilToolStripMenuItem.Click -= obj1;
+                    _SilToolStripMenuItem.Click -= handler;
                 }
 
                 _SilToolStripMenuItem = value;
                 if (_SilToolStripMenuItem != null)
                 {
-                    _SilToolStripMenuItem.Click += obj1;
+                    _SilToolStripMenuItem.Click += handler;
                 }
             }
         }
@@ -758,33 +758,33 @@ namespace FreeVpn
             [DebuggerNonUserCode()]
             set
             {
-                EventHandler obj1 = this.Button7_Click;
+                EventHandler handler = this.Button7_Click;
                 if (_Button7 != null)
                 {
-                    _Button7.Click -= obj1;
+                    _Button7.Click -= handler;
                 }
 
                 _Button7 = value;
                 if (_Button7 != null)
                 {
-                    _Button7.Click += obj1;
+                    _Button7.Click += handler;
                 }
             }
         }
 
-        internal virtual ImageList ımageList1
+        internal virtual ImageList ImageList1
         {
             [DebuggerNonUserCode()]
             get
             {
-                return _ımageList1;
+                return _ImageList1;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             set
             {
-                _ımageList1 = value;
+                _ImageList1 = value;
             }
         }
 
@@ -800,16 +800,16 @@ namespace FreeVpn
             [DebuggerNonUserCode()]
             set
             {
-                EventHandler obj1 = this.Button2_Click_1;
+                EventHandler handler = this.Button2_Click_1;
                 if (_Button2 != null)
                 {
-                    _Button2.Click -= obj1;
+                    _Button2.Click -= handler;
                 }
 
                 _Button2 = value;
                 if (_Button2 != null)
                 {
-                    _Button2.Click += obj1;
+                    _Button2.Click += handler;
                 }
             }
         }
@@ -878,19 +878,19 @@ namespace FreeVpn
             }
         }
 
-        internal virtual ToolStripMenuItem ProgramÇıkışToolStripMenuItem
+        internal virtual ToolStripMenuItem ProgramToolStripMenuItem
         {
             [DebuggerNonUserCode()]
             get
             {
-                return _ProgramÇıkışToolStripMenuItem;
+                return _ProgramToolStripMenuItem;
             }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             set
             {
-                _ProgramÇıkışToolStripMenuItem = value;
+                _ProgramToolStripMenuItem = value;
             }
         }
 
@@ -906,16 +906,16 @@ namespace FreeVpn
             [DebuggerNonUserCode()]
             set
             {
-                EventHandler obj1 = this.ÇıkışToolStripMenuItem_Click;
+                EventHandler handler = this.ÇıkışToolStripMenuItem_Click;
                 if (_ÇıkışToolStripMenuItem != null)
                 {
-                    _ÇıkışToolStripMenuItem.Click -= obj1;
+                    _ÇıkışToolStripMenuItem.Click -= handler;
                 }
 
                 _ÇıkışToolStripMenuItem = value;
                 if (_ÇıkışToolStripMenuItem != null)
                 {
-                    _ÇıkışToolStripMenuItem.Click += obj1;
+                    _ÇıkışToolStripMenuItem.Click += handler;
                 }
             }
         }
@@ -948,16 +948,16 @@ namespace FreeVpn
             [DebuggerNonUserCode()]
             set
             {
-                EventHandler obj1 = this.DnsDeğiştirToolStripMenuItem_Click;
+                EventHandler handler = this.DnsDeğiştirToolStripMenuItem_Click;
                 if (_DnsDeğiştirToolStripMenuItem != null)
                 {
-                    _DnsDeğiştirToolStripMenuItem.Click -= obj1;
+                    _DnsDeğiştirToolStripMenuItem.Click -= handler;
                 }
 
                 _DnsDeğiştirToolStripMenuItem = value;
                 if (_DnsDeğiştirToolStripMenuItem != null)
                 {
-                    _DnsDeğiştirToolStripMenuItem.Click += obj1;
+                    _DnsDeğiştirToolStripMenuItem.Click += handler;
                 }
             }
         }
@@ -974,16 +974,16 @@ namespace FreeVpn
             [DebuggerNonUserCode()]
             set
             {
-                EventHandler obj1 = this.ProxyChangerToolStripMenuItem_Click;
+                EventHandler handler = this.ProxyChangerToolStripMenuItem_Click;
                 if (_ProxyChangerToolStripMenuItem != null)
                 {
-                    _ProxyChangerToolStripMenuItem.Click -= obj1;
+                    _ProxyChangerToolStripMenuItem.Click -= handler;
                 }
 
                 _ProxyChangerToolStripMenuItem = value;
                 if (_ProxyChangerToolStripMenuItem != null)
                 {
-                    _ProxyChangerToolStripMenuItem.Click += obj1;
+                    _ProxyChangerToolStripMenuItem.Click += handler;
                 }
             }
         }
@@ -1016,16 +1016,16 @@ namespace FreeVpn
             [DebuggerNonUserCode()]
             set
             {
-                EventHandler obj1 = this.AnaSayfaToolStripMenuItem_Click;
+                EventHandler handler = this.AnaSayfaToolStripMenuItem_Click;
                 if (_AnaSayfaToolStripMenuItem != null)
                 {
-                    _AnaSayfaToolStripMenuItem.Click -= obj1;
+                    _AnaSayfaToolStripMenuItem.Click -= handler;
                 }
 
                 _AnaSayfaToolStripMenuItem = value;
                 if (_AnaSayfaToolStripMenuItem != null)
                 {
-                    _AnaSayfaToolStripMenuItem.Click += obj1;
+                    _AnaSayfaToolStripMenuItem.Click += handler;
                 }
             }
         }

@@ -18,8 +18,8 @@ namespace FreeVpn
 
         public Main()
         {
-            this.Click += Form1_Click;
-            Load += Form1_Load;
+            this.Click += Main_Click;
+            Load += Main_Load;
             // This call is required by the designer.
             InitializeComponent();
         }
@@ -30,12 +30,12 @@ namespace FreeVpn
         readonly string dosya = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\vpn.txt";
         private DotRas.RasHandle connectionHandle;
 
-        void Form1_Click(object sender, EventArgs e)
+        void Main_Click(object sender, EventArgs e)
         {
 
         }
 
-        void Form1_Load(object sender, EventArgs e)
+        void Main_Load(object sender, EventArgs e)
         {
             if (File.Exists(dosya))
             {
@@ -225,7 +225,7 @@ namespace FreeVpn
                     return;
                 }
 
-                int secct = ListView1.SelectedIndices[0] + 1;
+                int secilen = ListView1.SelectedIndices[0] + 1;
                 Collection coll = new Collection();
                 foreach (object s in baglanti)
                     coll.Add(s);
@@ -233,7 +233,7 @@ namespace FreeVpn
                 int count = coll.Count;
                 for (int i = 1; i <= count; i++)
                 {
-                    if (i == secct)
+                    if (i == secilen)
                     {
                         baglanti.Add(TextBox1.Text + "*" + TextBox2.Text + "*" + Sakla(TextBox3.Text) + "*" + Sakla(TextBox4.Text));
                     }
@@ -242,7 +242,7 @@ namespace FreeVpn
                         baglanti.Add(coll[i]);
                     }
                 }
-                ListView1.Items[secct - 1].Text = TextBox1.Text;
+                ListView1.Items[secilen - 1].Text = TextBox1.Text;
                 FileStream fs = new FileStream(dosya, FileMode.Create);
                 StreamWriter w = new StreamWriter(fs, Encoding.GetEncoding(28599));
                 foreach (object eleman in baglanti)
@@ -263,8 +263,8 @@ namespace FreeVpn
         {
             if (ListView1.SelectedItems.Count > 0)
             {
-                int secct = ListView1.SelectedIndices[0] + 1;
-                baglanti.Remove(secct);
+                int secilen = ListView1.SelectedIndices[0] + 1;
+                baglanti.Remove(secilen);
                 ListView1.Items.RemoveAt(ListView1.SelectedIndices[0]);
                 if (baglanti.Count == 0)
                 {

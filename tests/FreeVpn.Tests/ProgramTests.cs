@@ -23,7 +23,7 @@ namespace FreeVpn.Tests
                 Assert.Equal(new[] { "NewIPVPN US" }, main.ListView2.Items.Cast<ListViewItem>().Select(i => i.Text));
                 Assert.Equal(new[] { "Connect", "Disconnect", "Connect", "Add Connection" }, new[] { main.Button6.Text, main.Button7.Text, main.Button2.Text, main.Button4.Text });
                 Assert.Equal(new[] { "Dns Changer", "Proxy Changer", "HomePage", "Exit" },
-                    main.ProgramÇıkışToolStripMenuItem.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+                    main.ProgramToolStripMenuItem.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
                 Assert.False(update.Visible);
             }
             finally
