@@ -30,7 +30,7 @@ namespace FreeVpn
         {
             // Every instance is recorded under this lock. When the list is full, dead references
             // are compacted out first, so the list only grows with live forms.
-            lock ((__ENCList))
+            lock (__ENCList)
             {
                 if (__ENCList.Count == __ENCList.Capacity)
                 {
@@ -41,7 +41,7 @@ namespace FreeVpn
                     for (int i = 0; i <= LastIndex; i++)
                     {
                         WeakReference wf = __ENCList[i];
-                        if (wf.IsAlive == true)
+                        if (wf.IsAlive)
                         {
                             if (i != NewIndex)
                             {
@@ -55,7 +55,7 @@ namespace FreeVpn
                     // grows the list again.
                     __ENCList.Capacity = __ENCList.Count;
                 }
-                __ENCList.Add(new WeakReference(RuntimeHelpers.GetObjectValue(value)));
+                __ENCList.Add(new WeakReference(value));
             }
         }
 
@@ -127,14 +127,14 @@ namespace FreeVpn
         {
             var resources = new System.ComponentModel.ComponentResourceManager(typeof(Dns));
             this.ListView1 = new System.Windows.Forms.ListView();
-            this.ColumnHeader1 = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
+            this.ColumnHeader1 = new System.Windows.Forms.ColumnHeader();
             this.TextBox1 = new System.Windows.Forms.TextBox();
             this.TextBox2 = new System.Windows.Forms.TextBox();
             this.Button1 = new System.Windows.Forms.Button();
             this.Button3 = new System.Windows.Forms.Button();
             this.ListBox1 = new System.Windows.Forms.ListBox();
             this.ListView2 = new System.Windows.Forms.ListView();
-            this.ColumnHeader2 = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
+            this.ColumnHeader2 = new System.Windows.Forms.ColumnHeader();
             this.WebBrowser1 = new System.Windows.Forms.WebBrowser();
             this.MenuStrip1 = new System.Windows.Forms.MenuStrip();
             this.ProgramToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -260,15 +260,15 @@ namespace FreeVpn
             this.AutoScaleDimensions = new System.Drawing.SizeF(6.0f, 13.0f);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(948, 514);
-            this.Controls.Add((System.Windows.Forms.Control)this.WebBrowser1);
-            this.Controls.Add((System.Windows.Forms.Control)this.ListView2);
-            this.Controls.Add((System.Windows.Forms.Control)this.ListBox1);
-            this.Controls.Add((System.Windows.Forms.Control)this.Button3);
-            this.Controls.Add((System.Windows.Forms.Control)this.Button1);
-            this.Controls.Add((System.Windows.Forms.Control)this.TextBox2);
-            this.Controls.Add((System.Windows.Forms.Control)this.TextBox1);
-            this.Controls.Add((System.Windows.Forms.Control)this.ListView1);
-            this.Controls.Add((System.Windows.Forms.Control)this.MenuStrip1);
+            this.Controls.Add(this.WebBrowser1);
+            this.Controls.Add(this.ListView2);
+            this.Controls.Add(this.ListBox1);
+            this.Controls.Add(this.Button3);
+            this.Controls.Add(this.Button1);
+            this.Controls.Add(this.TextBox2);
+            this.Controls.Add(this.TextBox1);
+            this.Controls.Add(this.ListView1);
+            this.Controls.Add(this.MenuStrip1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Fixed3D;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MainMenuStrip = this.MenuStrip1;
@@ -529,7 +529,7 @@ namespace FreeVpn
             // up with the 13 names added below, in the same order. Adding, removing or reordering
             // a name without moving its two addresses shifts every later pairing.
             foreach (object item in ListBox1.Items)
-                dns.Add(RuntimeHelpers.GetObjectValue(item), null, null, null);
+                dns.Add(item);
             // The order of these names is the lookup key into dns. It must match the address pairs
             // in ListBox1 exactly.
             ListView1.Items.Add("Google");
@@ -562,10 +562,7 @@ namespace FreeVpn
                         {
                             // Any address whose text contains "fec" anywhere is left out of the
                             // list, whatever its family.
-                            if (dnsAddress.ToString().Contains("fec"))
-                            {
-                            }
-                            else
+                            if (!dnsAddress.ToString().Contains("fec"))
                                 ListView2.Items.Add(dnsAddress.ToString());
                         }
                     }
@@ -625,10 +622,7 @@ namespace FreeVpn
                         System.Net.NetworkInformation.IPAddressCollection dnsServers = ni.GetIPProperties().DnsAddresses;
                         foreach (System.Net.IPAddress dnsAddress in dnsServers)
                         {
-                            if (dnsAddress.ToString().Contains("fec"))
-                            {
-                            }
-                            else
+                            if (!dnsAddress.ToString().Contains("fec"))
                                 ListView2.Items.Add(dnsAddress.ToString());
                         }
                     }
@@ -684,10 +678,7 @@ namespace FreeVpn
                         System.Net.NetworkInformation.IPAddressCollection dnsServers = ni.GetIPProperties().DnsAddresses;
                         foreach (System.Net.IPAddress dnsAddress in dnsServers)
                         {
-                            if (dnsAddress.ToString().Contains("fec"))
-                            {
-                            }
-                            else
+                            if (!dnsAddress.ToString().Contains("fec"))
                                 ListView2.Items.Add(dnsAddress.ToString());
                         }
                     }
@@ -751,7 +742,6 @@ namespace FreeVpn
             System.Diagnostics.Process.Start("http://tr.softwareblog.example");
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.NoOptimization)]
         private void ÇıkışToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Ends the whole application, not just this form.

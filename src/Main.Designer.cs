@@ -6,8 +6,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using System.Security.Cryptography.X509Certificates;
-using System.Net.Sockets;
 
 namespace FreeVpn
 {

@@ -3,7 +3,6 @@ using Microsoft.VisualBasic.CompilerServices;
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Windows.Forms;
 using System.Diagnostics;
@@ -137,7 +136,7 @@ namespace FreeVpn
             else
             {
                 DotRas.RasConnection connection = DotRas.RasConnection.GetActiveConnectionByHandle(connectionHandle);
-                if (!(connection == null))
+                if (connection != null)
                 {
                     // Hang up the connection using the new handle
                     connection.HangUp();
@@ -158,7 +157,7 @@ namespace FreeVpn
                 // If the dialer timed out, indicate it to the user
                 StatusTextBox.AppendText("Connection attempt timed out!");
             }
-            else if (!((e.Error == null)))
+            else if (e.Error != null)
             {
                 // If there was an error, display it to the user
                 StatusTextBox.AppendText(e.Error.ToString());
@@ -182,7 +181,7 @@ namespace FreeVpn
 
         void Button4_Click(object sender, EventArgs e)
         {
-            if (TextBox1.Text == "" | TextBox2.Text == "" | TextBox3.Text == "" | TextBox4.Text == "")
+            if (TextBox1.Text == "" || TextBox2.Text == "" || TextBox3.Text == "" || TextBox4.Text == "")
             {
                 Interaction.MsgBox("Please fill all fields!", MsgBoxStyle.Information, null);
             }
@@ -208,8 +207,8 @@ namespace FreeVpn
                 SilToolStripMenuItem.Enabled = true;
                 Button5.Enabled = true;
                 string[] bol = Alanlar(Conversions.ToString(baglanti[ListView1.SelectedIndices[0] + 1]));
-                TextBox1.Text = bol[0].ToString();
-                TextBox2.Text = bol[1].ToString();
+                TextBox1.Text = bol[0];
+                TextBox2.Text = bol[1];
                 TextBox3.Text = Ac(bol[2]);
                 TextBox4.Text = Ac(bol[3]);
             }
@@ -219,7 +218,7 @@ namespace FreeVpn
         {
             if (ListView1.SelectedItems.Count > 0)
             {
-                if (TextBox1.Text == "" | TextBox2.Text == "" | TextBox3.Text == "" | TextBox4.Text == "")
+                if (TextBox1.Text == "" || TextBox2.Text == "" || TextBox3.Text == "" || TextBox4.Text == "")
                 {
                     Interaction.MsgBox("Please fill all fields!", MsgBoxStyle.Information, null);
                     return;
@@ -230,8 +229,7 @@ namespace FreeVpn
                 foreach (object s in baglanti)
                     coll.Add(s);
                 baglanti.Clear();
-                int count = coll.Count;
-                for (int i = 1; i <= count; i++)
+                for (int i = 1; i <= coll.Count; i++)
                 {
                     if (i == secilen)
                     {

@@ -59,9 +59,9 @@ namespace FreeVpn
             this.AutoScaleDimensions = new System.Drawing.SizeF(6.0f, 13.0f);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(262, 140);
-            this.Controls.Add((System.Windows.Forms.Control)this.Button2);
-            this.Controls.Add((System.Windows.Forms.Control)this.Button1);
-            this.Controls.Add((System.Windows.Forms.Control)this.TextBox1);
+            this.Controls.Add(this.Button2);
+            this.Controls.Add(this.Button1);
+            this.Controls.Add(this.TextBox1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Fixed3D;
             this.MaximizeBox = false;
             this.Name = "Proxy";
